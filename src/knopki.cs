@@ -60,7 +60,8 @@ public class knopki : MonoBehaviour {
 	}
 	
 	public void Leaders(){
-	
+		Osnovnoe_menu.SetActive(false);
+		Retingovoe_menu.SetActive(true);
 	}
 	
 	public void Becktomenu(){
@@ -90,7 +91,6 @@ public class knopki : MonoBehaviour {
   
     
 	private void Saveve(){ 
-		scoree_best.text = PlayerPrefs.GetInt("best").ToString();
 		if(!PlayerPrefs.HasKey("best")){
            PlayerPrefs.SetInt("best",time_end.timee);
 		}
@@ -100,6 +100,7 @@ public class knopki : MonoBehaviour {
 		}
 		
 		PlayerPrefs.Save();
+		scoree_best.text = PlayerPrefs.GetInt("best").ToString();
 	}
 	
 }
