@@ -73,7 +73,7 @@ public static class host {
 	static void Show(TextWriter screen) {
 		var scene = GameObject.scene;
 		string Names(Func<GameObject, bool> which) => string.Join(" ", scene.Where(which).Select(o => o.name));
-		var texts = scene.Where(o => o.GetComponent<Text>() != null).Select(o => o.name + "=" + o.GetComponent<Text>().text);
+		var texts = scene.Select(o => o.GetComponent<Text>()).OfType<Text>().Select(t => t.gameObject.name + "=" + t.text);
 		screen.WriteLine($"level {Application.loadedLevel}; {string.Join(" ", texts)}; hidden: {Names(o => !o.activeSelf)}; "
 			+ $"gravity {Physics.gravity}; pushed: {Names(o => o.GetComponent<Rigidbody>()?.pushed > 0)}");
 	}
