@@ -29,9 +29,11 @@ public static class host {
 		}
 	}
 
+	static int frame;
+
 	static void Frame() {
 		if (GameObject.scene.Count == 0) Load(Application.loadedLevel);
-		foreach (var method in new[] { "FixedUpdate", "Update" })
+		foreach (var method in new[] { "FixedUpdate", "Update" }.Skip(frame++ % 2))
 			foreach (var o in GameObject.scene) o.SendMessage(method);
 		Input.tapped = false;
 	}

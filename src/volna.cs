@@ -10,7 +10,7 @@ public float force = 100;
 public float radius =5;
 
 
-	private void FixedUpdate() {
+	private void Update() {
 	Vector3 dir = Input.acceleration;
 		// Tilt is in g units, so 0.5 sideways gives 4.9. Zero z keeps rings in the screen plane.
 		Physics.gravity = new Vector3(dir.x *9.8f,Input.acceleration.y * 9.8f,0);

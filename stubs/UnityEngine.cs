@@ -1,5 +1,4 @@
 // A plain stand-in for the Unity engine, which can't run here: it draws nothing and runs no physics.
-// It holds only what src/ and example/host.cs call.
 using System.Reflection;
 
 namespace UnityEngine {
