@@ -11,15 +11,12 @@ public float radius =5;
 
 
 	private void Update() {
-	Vector3 dir = Input.acceleration;
 		// Tilt is in g units, so 0.5 sideways gives 4.9. Zero z keeps rings in the screen plane.
-		Physics.gravity = new Vector3(dir.x *9.8f,Input.acceleration.y * 9.8f,0);
+		Physics.gravity = new Vector3(Input.acceleration.x *9.8f,Input.acceleration.y * 9.8f,0);
 		
 		if(Input.GetMouseButtonDown(0)){
-			Vector3 coordi = Input.mousePosition;
-			
 			// Integer half-width: a tap exactly on the midpoint blasts from neither jet.
-			if(coordi.x < Screen.width / 2){
+			if(Input.mousePosition.x < Screen.width / 2){
 				Collider[] colliders = Physics.OverlapSphere(leftvilna.position,radius);
 				foreach(Collider colid in colliders){
 					if(colid.tag == "tor"){
